@@ -41,11 +41,13 @@ namespace SplineLib
 
             if (weight < 0.0f)
             {
-                return mStartPos;
+                returnDataPlane.set(mStartPos.x, mStartPos.y);
+                return returnDataPlane;
             }
             else if (weight > 1.0f)
             {
-                return mEndPos;
+                returnDataPlane.set(mEndPos.x, mEndPos.y);
+                return returnDataPlane;
             }
 
             // Quadratic Bezier weights always sum to 1; at weight 0.5 they are 0.25, 0.5 and 0.25.

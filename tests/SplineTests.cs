@@ -46,5 +46,10 @@ public class SplineTests
         Vector2D below = spline.GetBSplineDataPlane(-1.0f);
         Vector2D above = spline.GetBSplineDataPlane(2.0f);
         Assert.Equal((1.0f, 2.0f, 8.0f, 0.0f), (below.x, below.y, above.x, above.y));
+        below.set(9.0f, 9.0f);
+        above.set(9.0f, 9.0f);
+        Vector2D start = spline.GetBSplineDataPlane(0.0f);
+        Vector2D end = spline.GetBSplineDataPlane(1.0f);
+        Assert.Equal((1.0f, 2.0f, 8.0f, 0.0f), (start.x, start.y, end.x, end.y));
     }
 }
