@@ -51,10 +51,10 @@ namespace SplineLib
             }
 
             // Quadratic Bezier weights always sum to 1; at weight 0.5 they are 0.25, 0.5 and 0.25.
-            float m_x = (1 - weight) * (1 - weight) * mStartPos.x + 2 * weight * (1 - weight) * mSelectPos.x + weight * weight * mEndPos.x;
-            float m_y = (1 - weight) * (1 - weight) * mStartPos.y + 2 * weight * (1 - weight) * mSelectPos.y + weight * weight * mEndPos.y;
+            float x = (1 - weight) * (1 - weight) * mStartPos.x + 2 * weight * (1 - weight) * mSelectPos.x + weight * weight * mEndPos.x;
+            float y = (1 - weight) * (1 - weight) * mStartPos.y + 2 * weight * (1 - weight) * mSelectPos.y + weight * weight * mEndPos.y;
 
-            returnDataPlane.set(m_x, m_y);
+            returnDataPlane.set(x, y);
 
             return returnDataPlane;
         }
